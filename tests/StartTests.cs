@@ -1,0 +1,22 @@
+using System.Drawing;
+using HidSharp;
+using Xunit;
+
+namespace TalsaTix.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartLooksUpTheChipAndAnUnknownVidDisconnects()
+        {
+            using (Ui ui = new Ui())
+            {
+                Assert.Equal("usb 已连接上!", ui.Status);
+                Assert.Equal(Color.Green, ui.Panel);
+                ui.Type("textBox60", "1234");
+                Assert.Equal("usb 已断开,不要点击读写操作", ui.Status);
+                Assert.Equal(Color.Red, ui.Panel);
+            }
+        }
+    }
+}
