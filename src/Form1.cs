@@ -70,6 +70,7 @@ namespace TalsaTix
                 {
                     szBin[i] = 0xFF;
                 }
+                mFileStartAddr = 0x10000;
                 mstFilePath = OpenFileDialog.FileName;
                 mstFileType = mstFilePath.Substring(mstFilePath.Length - 4, 4);
                 // This path is a file 

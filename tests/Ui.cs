@@ -40,7 +40,11 @@ namespace TalsaTix.Tests
         public string Status { get { return Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text; } }
         public Color Panel { get { return Field<Panel>("panel1").BackColor; } }
         public string Text(string box) { return Field<Control>(box).Text; }
-        public bool Checked(string box) { return Field<CheckBox>(box).Checked; }
+        public bool Checked(string box)
+        {
+            RadioButton radio = Field<Control>(box) as RadioButton;
+            return radio != null ? radio.Checked : Field<CheckBox>(box).Checked;
+        }
 
         // The image as the data view shows it.
         public byte[] Image()
