@@ -18,5 +18,23 @@ namespace TalsaTix.Tests
                 Assert.Equal(Color.Red, ui.Panel);
             }
         }
+
+        [Fact]
+        public void ConnectAndTheStatusBoxesLookTheChipUpAgain()
+        {
+            // This computer's own USB devices: no MS2109 among them.
+            using (Ui ui = new Ui(devices: DeviceList.Local))
+            {
+                Assert.Equal(Color.Red, ui.Panel);
+                HID_datarw.Devices = ui.Chip;
+                ui.Click("button_connect");
+                Assert.Equal("usb 已连接上!", ui.Status);
+                Assert.Equal(Color.Green, ui.Panel);
+                ui.Type("textBox61", "0001");
+                Assert.Equal(Color.Red, ui.Panel);
+                ui.Type("textBox61", "2109");
+                Assert.Equal(Color.Green, ui.Panel);
+            }
+        }
     }
 }
