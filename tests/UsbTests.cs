@@ -11,7 +11,7 @@ namespace TalsaTix.Tests
         {
             using (Ui ui = new Ui())
             {
-                ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(23)));
+                ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(20)));
                 ui.Download();
                 Assert.Equal("烧录成功", ui.Status);
                 byte[] image = ui.Image();
