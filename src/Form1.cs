@@ -562,10 +562,10 @@ namespace TalsaTix
             else
             {
                 mVideoString = true;
-                // The stored string is only restored when the length byte is below 16, which means
+                // The stored string is only restored when the length byte is 16 or below, which means
                 // at most 15 characters. A larger value still marks the string as enabled but
                 // keeps the previous text.
-                if (sInfo[16] < 16)
+                if (sInfo[16] <= 16)
                 {
                     char[] ch1 = new char[sInfo[16] - 1];
                     for (int i = 0; i < (sInfo[16] - 1); i++)
@@ -582,7 +582,7 @@ namespace TalsaTix
             else
             {
                 mAudioString = true;
-                if (sInfo[32] < 16)
+                if (sInfo[32] <= 16)
                 {
                     char[] ch1 = new char[sInfo[32] - 1];
                     for (int i = 0; i < (sInfo[32] - 1); i++)

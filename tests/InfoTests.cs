@@ -63,16 +63,25 @@ namespace TalsaTix.Tests
                 ui.Click("checkBox1");
                 ui.Click("radioButton4");
                 ui.Type("textBox1", "ABCD");
+                // Strings of 15 characters, the most the boxes take, come back too.
+                ui.Click("checkBox7");
+                ui.Type("textBox3", "ABCDEFGHIJKLMNO");
+                ui.Click("checkBox8");
+                ui.Type("textBox4", "PQRSTUVWXYZabcd");
                 string path = Path.Combine(ui.Dir, "infoconfig.bin");
                 ui.Click("button1", path);
                 byte[] saved = File.ReadAllBytes(path);
                 Assert.Equal(ui.Image().Take(48), saved);
 
                 ui.Click("button4");
+                ui.Type("textBox3", "x");
+                ui.Type("textBox4", "y");
                 ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(20)));
                 ui.Click("button2", path);
-                Assert.True(ui.Checked("radioButton4") && ui.Checked("checkBox1"));
+                Assert.True(ui.Checked("radioButton4") && ui.Checked("checkBox1") && ui.Checked("checkBox7") && ui.Checked("checkBox8"));
                 Assert.Equal("ABCD", ui.Text("textBox1"));
+                Assert.Equal("ABCDEFGHIJKLMNO", ui.Text("textBox3"));
+                Assert.Equal("PQRSTUVWXYZabcd", ui.Text("textBox4"));
                 saved[3] = 20;
                 Assert.Equal(saved, ui.Image().Take(48));
             }
