@@ -69,10 +69,7 @@ namespace TalsaTix.Tests
 
         public string Open(string name, string text)
         {
-            string path = Path.Combine(Dir, name);
-            File.WriteAllText(path, text);
-            Click("button_open", path);
-            return path;
+            return Open(name, Encoding.ASCII.GetBytes(text));
         }
 
         public string Open(string name, byte[] data)
