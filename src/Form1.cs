@@ -77,7 +77,7 @@ namespace TalsaTix
                 StreamReader sr = new StreamReader(mstFilePath);
                 string myString = string.Empty;
                 int LEN = 0, OFFSET = 0, sum_add = 0, end_addr = 0;
-                if (mstFileType == ".hex")
+                if (mstFileType.ToLower() == ".hex")
                 {
                     while (true)
                     {
@@ -229,7 +229,7 @@ namespace TalsaTix
             mEEDataLength = (ushort)(a.Length / 2);
             for (int i = 0; i < (mEEDataLength); i++)
             {
-                szBin[i] = (byte)(Int32.Parse(a.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber));
+                szBin[mTotalStartAddr + i] = (byte)(Int32.Parse(a.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber));
             }
         }
 
@@ -245,14 +245,17 @@ namespace TalsaTix
             // The delay is parsed as hex, so an entry of "10" means 16 ms between byte writes.
             delay = Int16.Parse(textBox_eedelay.Text, System.Globalization.NumberStyles.HexNumber);
             text_to_charary();
-            // A length of zero means the data view is empty. In that case nothing is handed to the
-            // background writer.
-            if (mEEDataLength == 0)
+            // A length of zero means the data view is empty, and an unknown memory-type marker leaves
+            // no way to address the EEPROM. In either case nothing is handed to the background writer.
+            if (mEEDataLength == 0 || mEEPromType == DataType.EEPROM_TYPE.INVALID)
             {
                 MessageBox.Show("请先加载有效的Hex 或 Bin 文件");
                 return;
             }
 
+            // The page stays disabled while the worker writes and verifies, so that no click or edit
+            // starts it again or changes the image under it.
+            tabPagePatch.Enabled = false;
             backgroundWorker1.RunWorkerAsync(delay);
         }
 
@@ -616,7 +619,7 @@ namespace TalsaTix
                 {
                     objdata[i - mTotalStartAddr] = szBin[i];
                 }
-                fs = new FileStream(SaveFileDialog1.FileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs = new FileStream(SaveFileDialog1.FileName, FileMode.Create, FileAccess.ReadWrite);
                 bw = new BinaryWriter(fs);
                 bw.Write(objdata);
                 fs.Close();
@@ -690,8 +693,13 @@ namespace TalsaTix
         private void textBox60_KeyUp(object sender, KeyEventArgs e)
         {
             ushort vid, pid;
-            // Both boxes must hold valid hex up to FFFF, since Convert.ToUInt16 throws on empty or
-            // non-hex text. The HID handle is only rebuilt when the pair actually changes.
+            // An empty box, as while retyping, is skipped. Otherwise both boxes must hold valid hex
+            // up to FFFF, since Convert.ToUInt16 throws on non-hex text. The HID handle is only
+            // rebuilt when the pair actually changes.
+            if (textBox60.Text == "" || textBox61.Text == "")
+            {
+                return;
+            }
             vid = System.Convert.ToUInt16(textBox60.Text, 16);
             pid = System.Convert.ToUInt16(textBox61.Text, 16);
             if (vid != DEVICE_VID || pid != DEVICE_PID)
@@ -710,6 +718,10 @@ namespace TalsaTix
         private void textBox61_KeyUp(object sender, KeyEventArgs e)
         {
             ushort vid, pid;
+            if (textBox60.Text == "" || textBox61.Text == "")
+            {
+                return;
+            }
             vid = System.Convert.ToUInt16(textBox60.Text, 16);
             pid = System.Convert.ToUInt16(textBox61.Text, 16);
             if (vid != DEVICE_VID || pid != DEVICE_PID)
@@ -820,7 +832,7 @@ namespace TalsaTix
                 {
                     objdata[i] = szBin[mTotalStartAddr + i];
                 }
-                fs = new FileStream(SaveFileDialog1.FileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs = new FileStream(SaveFileDialog1.FileName, FileMode.Create, FileAccess.ReadWrite);
                 bw = new BinaryWriter(fs);
                 bw.Write(objdata);
                 fs.Close();
@@ -860,7 +872,10 @@ namespace TalsaTix
             // The version only takes effect once all 8 hex digits, for 4 bytes, have been typed.
             if (textBox_fwversion.Text.Length == 8)
             {
-                mUSBPID = ushort.Parse(textBox2.Text, System.Globalization.NumberStyles.HexNumber);
+                if (textBox2.Text != "")
+                {
+                    mUSBPID = ushort.Parse(textBox2.Text, System.Globalization.NumberStyles.HexNumber);
+                }
                 mFw_version[0] = (byte)(ushort.Parse(textBox_fwversion.Text.Substring(0, 2), System.Globalization.NumberStyles.HexNumber));
                 mFw_version[1] = (byte)(ushort.Parse(textBox_fwversion.Text.Substring(2, 2), System.Globalization.NumberStyles.HexNumber));
                 mFw_version[2] = (byte)(ushort.Parse(textBox_fwversion.Text.Substring(4, 2), System.Globalization.NumberStyles.HexNumber));
@@ -1024,6 +1039,7 @@ namespace TalsaTix
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            tabPagePatch.Enabled = true;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TalsaTix.Tests
@@ -29,6 +30,8 @@ namespace TalsaTix.Tests
                 ui.Click("checkBox7");
                 ui.Type("textBox3", "cam");
                 InfoSumFollows();
+                // An empty PID box stands for FFFF.
+                ui.Type("textBox2", "");
                 ui.Type("textBox_fwversion", "01020304");
                 InfoSumFollows();
                 byte[] header = ui.Image().Take(21).ToArray();
@@ -68,7 +71,9 @@ namespace TalsaTix.Tests
                 ui.Type("textBox3", "ABCDEFGHIJKLMNO");
                 ui.Click("checkBox8");
                 ui.Type("textBox4", "PQRSTUVWXYZabcd");
+                // Saved over a longer file, which it replaces whole.
                 string path = Path.Combine(ui.Dir, "infoconfig.bin");
+                File.WriteAllBytes(path, new byte[100]);
                 ui.Click("button1", path);
                 byte[] saved = File.ReadAllBytes(path);
                 Assert.Equal(ui.Image().Take(48), saved);
@@ -93,10 +98,15 @@ namespace TalsaTix.Tests
             using (Ui ui = new Ui())
             {
                 ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(20)));
+                // A byte edited in the data view, saved over a longer file.
+                RichTextBox view = ui.Field<RichTextBox>("richTextBox_eedata");
+                view.Text = view.Text.Replace("01  02", "77  02");
                 string path = Path.Combine(ui.Dir, "eecode.bin");
+                File.WriteAllBytes(path, new byte[100]);
                 ui.Click("button33", path);
                 byte[] bin = File.ReadAllBytes(path);
                 Assert.Equal(48 + 20 + 4, bin.Length);
+                Assert.Equal(0x77, bin[48]);
                 Assert.Equal(ui.Image(), bin);
             }
         }

@@ -30,6 +30,11 @@ namespace TalsaTix.Tests
                 ui.Click("button_connect");
                 Assert.Equal("usb 已连接上!", ui.Status);
                 Assert.Equal(Color.Green, ui.Panel);
+                // An emptied box, as while retyping, changes nothing.
+                ui.Type("textBox60", "");
+                ui.Type("textBox61", "");
+                Assert.Equal(Color.Green, ui.Panel);
+                ui.Type("textBox60", "534D");
                 ui.Type("textBox61", "0001");
                 Assert.Equal(Color.Red, ui.Panel);
                 ui.Type("textBox61", "2109");

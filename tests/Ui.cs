@@ -80,10 +80,10 @@ namespace TalsaTix.Tests
             return path;
         }
 
-        // Download, then pumps the message loop until the worker reports its end.
+        // Download as a user's click, then pumps the message loop until the worker reports its end.
         public void Download()
         {
-            Click("button31");
+            Answering(null, Field<Button>("button31").PerformClick);
             DateTime end = DateTime.Now.AddSeconds(60);
             while (Status != "烧录成功" && !Status.StartsWith("校验失败") && Messages.Count == 0 && DateTime.Now < end)
             {
@@ -119,15 +119,17 @@ namespace TalsaTix.Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", Private);
                     if (text != null)
                     {
+                        // OK, also to the Save dialog's question whether to replace a file.
                         Messages.Add((string)text.GetValue(f));
-                        f.Close();
+                        Controls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     }
                     else if (path != null)
                     {
                         List<Control> all = Controls(f).ToList();
                         all.OfType<ComboBox>().First(b => b.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                         path = null;
-                        all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                        // Clicked after this tick, so that a replace prompt finds the timer free.
+                        f.BeginInvoke((Action)all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick);
                     }
                 }
             };

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using HidSharp;
 using Xunit;
 
@@ -12,6 +13,8 @@ namespace TalsaTix.Tests
             using (Ui ui = new Ui())
             {
                 ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(20)));
+                ui.Field<Button>("button31").PerformClick();
+                // A second click while the image is written is not taken.
                 ui.Download();
                 Assert.Equal("烧录成功", ui.Status);
                 byte[] image = ui.Image();
@@ -28,6 +31,20 @@ namespace TalsaTix.Tests
                 ui.Open("code.hex", Ui.Hex(0xCC00, Ui.Code(256)));
                 ui.Download();
                 Assert.Equal("校验失败0000", ui.Status);
+            }
+        }
+
+        [Fact]
+        public void DownloadOfAnImageWithAnUnknownEepromTypeIsRefused()
+        {
+            using (Ui ui = new Ui())
+            {
+                byte[] bin = OpenTests.Bin();
+                bin[0] = bin[1] = 0x00;
+                ui.Open("image.bin", bin);
+                ui.Download();
+                Assert.Equal(new[] { "请先加载有效的Hex 或 Bin 文件" }, ui.Messages);
+                Assert.All(ui.Chip.Eeprom, b => Assert.Equal(0xFF, b));
             }
         }
 
