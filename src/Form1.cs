@@ -528,11 +528,11 @@ namespace TalsaTix
         {
             byte[] sInfo = new byte[INFO_LENGTH];
             Array.Copy(szBin, mTotalStartAddr, sInfo, 0, sInfo.Length);
-            if ((ushort)((sInfo[0] << 8) | sInfo[1]) == mEE8Header)
+            if (((sInfo[0] << 8) | sInfo[1]) == mEE8Header)
             {
                 mEEPromType = DataType.EEPROM_TYPE.EEPROM_8BIT;
             }
-            else if ((ushort)((sInfo[0] << 8) | sInfo[1]) == mEE16Header)
+            else if (((sInfo[0] << 8) | sInfo[1]) == mEE16Header)
             {
                 mEEPromType = DataType.EEPROM_TYPE.EEPROM_16BIT;
             }
@@ -540,22 +540,22 @@ namespace TalsaTix
             {
                 mEEPromType = DataType.EEPROM_TYPE.INVALID;
             }
-            if ((byte)(sInfo[4] & 0x01) == 0x01) { mForCommon = true; } else { mForCommon = false; }
-            if ((byte)(sInfo[4] & 0x02) == 0x02) { mForUSBCmd = true; } else { mForUSBCmd = false; }
-            if ((byte)(sInfo[4] & 0x04) == 0x04) { mForUSBInt = true; } else { mForUSBInt = false; }
-            if ((byte)(sInfo[4] & 0x08) == 0x08) { mForTimerInt = true; } else { mForTimerInt = false; }
-            if ((byte)(sInfo[4] & 0x10) == 0x10) { mForVsyncInt = true; } else { mForVsyncInt = false; }
-            if ((byte)(sInfo[4] & 0x20) == 0x20) { mForUartInt = true; } else { mForUartInt = false; }
-            if ((byte)(sInfo[4] & 0x40) == 0x40) { mReserved1 = true; } else { mReserved1 = false; }
-            if ((byte)(sInfo[4] & 0x80) == 0x80) { mReserved2 = true; } else { mReserved2 = false; }
-            if ((byte)(sInfo[5] & 0x01) == 0x01) { mForIndex0 = true; } else { mForIndex0 = false; }
-            if ((byte)(sInfo[5] & 0x02) == 0x02) { mForIndex1 = true; } else { mForIndex1 = false; }
-            if ((byte)(sInfo[5] & 0x04) == 0x04) { mForIndex2 = true; } else { mForIndex2 = false; }
-            if ((byte)(sInfo[5] & 0x08) == 0x08) { mForIndex3 = true; } else { mForIndex3 = false; }
-            if ((byte)(sInfo[5] & 0x10) == 0x10) { mForIndex4 = true; } else { mForIndex4 = false; }
-            if ((byte)(sInfo[5] & 0x20) == 0x20) { mForIndex5 = true; } else { mForIndex5 = false; }
-            if ((byte)(sInfo[5] & 0x40) == 0x40) { mForIndex6 = true; } else { mForIndex6 = false; }
-            if ((byte)(sInfo[5] & 0x80) == 0x80) { mForIndex7 = true; } else { mForIndex7 = false; }
+            if ((sInfo[4] & 0x01) == 0x01) { mForCommon = true; } else { mForCommon = false; }
+            if ((sInfo[4] & 0x02) == 0x02) { mForUSBCmd = true; } else { mForUSBCmd = false; }
+            if ((sInfo[4] & 0x04) == 0x04) { mForUSBInt = true; } else { mForUSBInt = false; }
+            if ((sInfo[4] & 0x08) == 0x08) { mForTimerInt = true; } else { mForTimerInt = false; }
+            if ((sInfo[4] & 0x10) == 0x10) { mForVsyncInt = true; } else { mForVsyncInt = false; }
+            if ((sInfo[4] & 0x20) == 0x20) { mForUartInt = true; } else { mForUartInt = false; }
+            if ((sInfo[4] & 0x40) == 0x40) { mReserved1 = true; } else { mReserved1 = false; }
+            if ((sInfo[4] & 0x80) == 0x80) { mReserved2 = true; } else { mReserved2 = false; }
+            if ((sInfo[5] & 0x01) == 0x01) { mForIndex0 = true; } else { mForIndex0 = false; }
+            if ((sInfo[5] & 0x02) == 0x02) { mForIndex1 = true; } else { mForIndex1 = false; }
+            if ((sInfo[5] & 0x04) == 0x04) { mForIndex2 = true; } else { mForIndex2 = false; }
+            if ((sInfo[5] & 0x08) == 0x08) { mForIndex3 = true; } else { mForIndex3 = false; }
+            if ((sInfo[5] & 0x10) == 0x10) { mForIndex4 = true; } else { mForIndex4 = false; }
+            if ((sInfo[5] & 0x20) == 0x20) { mForIndex5 = true; } else { mForIndex5 = false; }
+            if ((sInfo[5] & 0x40) == 0x40) { mForIndex6 = true; } else { mForIndex6 = false; }
+            if ((sInfo[5] & 0x80) == 0x80) { mForIndex7 = true; } else { mForIndex7 = false; }
             mUSBVID = (ushort)((sInfo[6] << 8) | (sInfo[7]));
             mUSBPID = (ushort)((sInfo[8] << 8) | (sInfo[9]));
             if (sInfo[16] == 0xFF)
@@ -596,7 +596,7 @@ namespace TalsaTix
                 }
             }
             // A set bit 0 means capture is off, the inverse of the flag.
-            if ((byte)(sInfo[10] & 0x01) == 0x01) { mCapture = false; } else { mCapture = true; }
+            if ((sInfo[10] & 0x01) == 0x01) { mCapture = false; } else { mCapture = true; }
             mFw_version[0] = sInfo[12];
             mFw_version[1] = sInfo[13];
             mFw_version[2] = sInfo[14];
