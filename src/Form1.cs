@@ -197,7 +197,7 @@ namespace TalsaTix
             StringBuilder sb2 = new StringBuilder(16384);
             // The dump runs from 0xCBD0 through the code and its 4 checksum bytes. Since 0xCBD0 is
             // a multiple of 16, every row starts on an aligned address.
-            for (ushort i = mTotalStartAddr; i < mCodeLength + mCodeStartAddr + 4; i++)
+            for (ushort i = mTotalStartAddr; i < mCodeLength + mCodeStartAddr + mCRCLength; i++)
             {
                 if (i % 16 == 0)
                 {
