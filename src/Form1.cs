@@ -219,17 +219,17 @@ namespace TalsaTix
 
         private void text_to_charary()
         {
-            string a;
-            a = richTextBox_eedata.Text;
+            string hex;
+            hex = richTextBox_eedata.Text;
 
-            a = a.Replace(" ", "");
-            a = a.Replace("\n", "");
+            hex = hex.Replace(" ", "");
+            hex = hex.Replace("\n", "");
             // After removing spaces and newlines, every two hex characters in the data view count
             // as one byte. The download length is therefore whatever the dump currently shows.
-            mEEDataLength = (ushort)(a.Length / 2);
+            mEEDataLength = (ushort)(hex.Length / 2);
             for (int i = 0; i < (mEEDataLength); i++)
             {
-                szBin[mTotalStartAddr + i] = (byte)(Int32.Parse(a.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber));
+                szBin[mTotalStartAddr + i] = (byte)(Int32.Parse(hex.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber));
             }
         }
 
@@ -745,7 +745,7 @@ namespace TalsaTix
             ushort readlength = ushort.Parse(textBox_readlength.Text, System.Globalization.NumberStyles.HexNumber);
             if (mEEPromType == DataType.EEPROM_TYPE.EEPROM_8BIT)
             {
-                // eeprom_read_n is taken to return 5 bytes per call. The last call copies only
+                // eeprom_read_n returns 5 bytes per call. The last call copies only
                 // what is left, e.g. 2048 = 409 × 5 + 3.
                 for (i = 0; i < readlength; )
                 {
@@ -924,69 +924,69 @@ namespace TalsaTix
             // A short pause comes before reading back, after the last write.
             System.Threading.Thread.Sleep(10);
 
-            ushort numi = 0;
-            while (numi < mEEDataLength)
+            ushort eeprom_verify_index = 0;
+            while (eeprom_verify_index < mEEDataLength)
             {
                 if (mEEPromType == DataType.EEPROM_TYPE.EEPROM_8BIT)
                 {
-                    byte[] readback = hidRW.eeprom_read_n(numi, 0);
+                    byte[] readback = hidRW.eeprom_read_n(eeprom_verify_index, 0);
                     // Verification compares in 5-byte blocks, the same size as the reads. The
                     // final partial block compares only the remaining bytes.
-                    if ((numi + 5) <= mEEDataLength)
+                    if ((eeprom_verify_index + 5) <= mEEDataLength)
                     {
-                        if (readback.SequenceEqual(new byte[] { szBin[mTotalStartAddr + numi], szBin[mTotalStartAddr + numi + 1], szBin[mTotalStartAddr + numi + 2], szBin[mTotalStartAddr + numi + 3], szBin[mTotalStartAddr + numi + 4] }))
+                        if (readback.SequenceEqual(new byte[] { szBin[mTotalStartAddr + eeprom_verify_index], szBin[mTotalStartAddr + eeprom_verify_index + 1], szBin[mTotalStartAddr + eeprom_verify_index + 2], szBin[mTotalStartAddr + eeprom_verify_index + 3], szBin[mTotalStartAddr + eeprom_verify_index + 4] }))
                         {
-                            numi = (ushort)(numi + 5);
+                            eeprom_verify_index = (ushort)(eeprom_verify_index + 5);
                         }
                         else
                         {
                             // The value 0x64, sent with the block offset, reports a mismatch at
                             // that offset. Sending 0x64 without state means success.
-                            backgroundWorker1.ReportProgress(0x64, numi);
+                            backgroundWorker1.ReportProgress(0x64, eeprom_verify_index);
                             return;
                         }
                     }
                     else
                     {
-                        ushort tt = (ushort)(mEEDataLength - numi);
-                        for (int i = 0; i < tt; i++)
+                        ushort remaining = (ushort)(mEEDataLength - eeprom_verify_index);
+                        for (int i = 0; i < remaining; i++)
                         {
-                            if (readback[i] != szBin[mTotalStartAddr + numi + i])
+                            if (readback[i] != szBin[mTotalStartAddr + eeprom_verify_index + i])
                             {
-                                backgroundWorker1.ReportProgress(0x64, numi);
+                                backgroundWorker1.ReportProgress(0x64, eeprom_verify_index);
                                 return;
                             }
                         }
-                        numi = (ushort)(numi + tt);
+                        eeprom_verify_index = (ushort)(eeprom_verify_index + remaining);
                     }
                 }
                 else if (mEEPromType == DataType.EEPROM_TYPE.EEPROM_16BIT)
                 {
-                    byte[] readback = hidRW.eeprom_read_n(numi, 1);
-                    if ((numi + 5) <= mEEDataLength)
+                    byte[] readback = hidRW.eeprom_read_n(eeprom_verify_index, 1);
+                    if ((eeprom_verify_index + 5) <= mEEDataLength)
                     {
-                        if (readback.SequenceEqual(new byte[] { szBin[mTotalStartAddr + numi], szBin[mTotalStartAddr + numi + 1], szBin[mTotalStartAddr + numi + 2], szBin[mTotalStartAddr + numi + 3], szBin[mTotalStartAddr + numi + 4] }))
+                        if (readback.SequenceEqual(new byte[] { szBin[mTotalStartAddr + eeprom_verify_index], szBin[mTotalStartAddr + eeprom_verify_index + 1], szBin[mTotalStartAddr + eeprom_verify_index + 2], szBin[mTotalStartAddr + eeprom_verify_index + 3], szBin[mTotalStartAddr + eeprom_verify_index + 4] }))
                         {
-                            numi = (ushort)(numi + 5);
+                            eeprom_verify_index = (ushort)(eeprom_verify_index + 5);
                         }
                         else
                         {
-                            backgroundWorker1.ReportProgress(0x64, numi);
+                            backgroundWorker1.ReportProgress(0x64, eeprom_verify_index);
                             return;
                         }
                     }
                     else
                     {
-                        ushort tt = (ushort)(mEEDataLength - numi);
-                        for (int i = 0; i < tt; i++)
+                        ushort remaining = (ushort)(mEEDataLength - eeprom_verify_index);
+                        for (int i = 0; i < remaining; i++)
                         {
-                            if (readback[i] != szBin[mTotalStartAddr + numi + i])
+                            if (readback[i] != szBin[mTotalStartAddr + eeprom_verify_index + i])
                             {
-                                backgroundWorker1.ReportProgress(0x64, numi);
+                                backgroundWorker1.ReportProgress(0x64, eeprom_verify_index);
                                 return;
                             }
                         }
-                        numi = (ushort)(numi + tt);
+                        eeprom_verify_index = (ushort)(eeprom_verify_index + remaining);
                     }
                 }
             }
